@@ -1,5 +1,6 @@
 // Stand-ins for the ABP packages that no registry here serves, with the members this project calls; see README.md.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -65,7 +66,11 @@ namespace Volo.Abp.Localization
         IOptions<AbpLocalizationOptions> localizationOptions,
         IOptions<AbpVirtualFileSystemOptions> fileSystemOptions) : IStringLocalizerFactory
     {
-        public IStringLocalizer Create(Type resourceSource)
+        private readonly ConcurrentDictionary<Type, IStringLocalizer> _localizers = new();
+
+        public IStringLocalizer Create(Type resourceSource) => _localizers.GetOrAdd(resourceSource, Load);
+
+        private IStringLocalizer Load(Type resourceSource)
         {
             var resource = localizationOptions.Value.Resources[resourceSource];
             var texts = new Dictionary<(string Culture, string Name), string>();
